@@ -63,17 +63,17 @@ namespace WebApplication1.Catalogo
 
                         try
                         {
-                            guardarScraps(op, NoParte, valor, NoLote, label, descripcion);
+                            guardarScraps(NoParte, op, valor, NoLote, label, descripcion);
 
                             script = string.Format("alert('Success: Datos Guardados Correctamente');");
 
                             if (tamanio == 2)
                             {
-                                System.Web.HttpContext.Current.Response.Redirect("/WebApplication1/Catalogo/PantallaDoble.aspx?message=" + script + "&ops=" + ops, true);
+                                System.Web.HttpContext.Current.Response.Redirect("/WebApplication1/Catalogo/PantallaDoble.aspx?message=" + script + "&ops=" + ops, false);
                             }
                             else
                             {
-                                System.Web.HttpContext.Current.Response.Redirect("/WebApplication1/Catalogo/Pantalla.aspx?message=" + script + "&op=" + ops, true);
+                                System.Web.HttpContext.Current.Response.Redirect("/WebApplication1/Catalogo/Pantalla.aspx?message=" + script + "&op=" + ops, false);
                             }
                         }
                         catch (Exception ex)
@@ -109,11 +109,11 @@ namespace WebApplication1.Catalogo
 
                             if (tamanio == 2)
                             {
-                                System.Web.HttpContext.Current.Response.Redirect("/WebApplication1/Catalogo/PantallaDoble.aspx?message=" + script + "&ops=" + ops, true);
+                                System.Web.HttpContext.Current.Response.Redirect("/WebApplication1/Catalogo/PantallaDoble.aspx?message=" + script + "&ops=" + ops, false);
                             }
                             else
                             {
-                                System.Web.HttpContext.Current.Response.Redirect("/WebApplication1/Catalogo/Pantalla.aspx?message=" + script + "&op=" + ops, true);
+                                System.Web.HttpContext.Current.Response.Redirect("/WebApplication1/Catalogo/Pantalla.aspx?message=" + script + "&op=" + ops, false);
                             }
                         }
                         catch (Exception ex)

@@ -13,8 +13,11 @@ function abrirOrdenes(grid) {
 // Sends a scrap (id uno) or rejection (id tres) to GuardarDatos.aspx. op is the order, or on the
 // double screen the id of the radio list that picks it among the screen's orders (ops).
 function guardar(id, op, ops, cantidad, motivos) {
-    var picked = document.querySelector('#' + op + ' input:checked');
-    if (document.getElementById(op)) op = picked ? ops.split(/[*;]/)[picked.value] : '';
+    var list = document.getElementById(op);
+    if (list) {
+        var picked = list.querySelector('input:checked');
+        op = picked ? ops.split(/[*;]/)[picked.value] : '';
+    }
     var lista = document.getElementById(motivos), motivo = lista.options[lista.selectedIndex];
     location.href = 'GuardarDatos.aspx?id=' + id + '&op=' + encodeURIComponent(op) + '&ops=' + encodeURIComponent(ops) +
         '&valor=' + encodeURIComponent(document.getElementById(cantidad).value) +
