@@ -23,6 +23,9 @@ namespace WebApplication1.Account
             private set;
         }
 
+        // Mono's Page has no ModelState: the errors this page adds are kept here and shown by its markup.
+        protected new System.Web.ModelBinding.ModelStateDictionary ModelState { get; } = new System.Web.ModelBinding.ModelStateDictionary();
+
         protected bool CanRemoveExternalLogins
         {
             get;

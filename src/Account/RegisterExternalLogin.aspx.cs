@@ -17,6 +17,9 @@ namespace WebApplication1.Account
 {
     public partial class RegisterExternalLogin : System.Web.UI.Page
     {
+        // Mono's Page has no ModelState: the errors this page adds are kept here and shown by its markup.
+        protected new System.Web.ModelBinding.ModelStateDictionary ModelState { get; } = new System.Web.ModelBinding.ModelStateDictionary();
+
         protected string ProviderName
         {
             // Returns an empty string when ViewState has no value, as on a request before
