@@ -127,6 +127,11 @@ namespace Microsoft.AspNet.Membership.OpenAuth
             {
                 return new SetPasswordResult("The user already has a local password.");
             }
+            // Mono's SQLite membership provider does not check the length when a password changes.
+            if (newPassword.Length < System.Web.Security.Membership.MinRequiredPasswordLength)
+            {
+                return new SetPasswordResult(String.Format("The password must be at least {0} characters long.", System.Web.Security.Membership.MinRequiredPasswordLength));
+            }
             try
             {
                 if (!user.ChangePassword(user.ResetPassword(), newPassword))
