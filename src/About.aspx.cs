@@ -77,7 +77,7 @@ namespace WebApplication1
             catch (Exception e)
             {
                 
-                string varAlert = string.Format("alert('Error: " + e.Message + " ');");
+                string varAlert = string.Format("alert('Error: " + HttpUtility.JavaScriptStringEncode(e.Message) + " ');");
                 System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "alerta", varAlert, true);
             }
         }
@@ -102,7 +102,7 @@ namespace WebApplication1
             catch (Exception e)
             {
                
-                string varAlert = string.Format("alert('Error: " + e.Message + " ');");
+                string varAlert = string.Format("alert('Error: " + HttpUtility.JavaScriptStringEncode(e.Message) + " ');");
                 System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "alerta", varAlert, true);
             }
         }
@@ -126,7 +126,7 @@ namespace WebApplication1
             catch (Exception e)
             {
                 
-                string varAlert = string.Format("alert('Error: " + e.Message + " ');");
+                string varAlert = string.Format("alert('Error: " + HttpUtility.JavaScriptStringEncode(e.Message) + " ');");
                 System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "alerta", varAlert, true);
             }
         }
@@ -149,7 +149,7 @@ namespace WebApplication1
             catch (Exception e)
             {
                 
-                string varAlert = string.Format("alert('Error: " + e.Message + " ');");
+                string varAlert = string.Format("alert('Error: " + HttpUtility.JavaScriptStringEncode(e.Message) + " ');");
                 System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "alerta", varAlert, true);
             }
         }
@@ -174,7 +174,7 @@ namespace WebApplication1
             catch (Exception e)
             {
                 
-                string varAlert = string.Format("alert('Error: " + e.Message + " ');");
+                string varAlert = string.Format("alert('Error: " + HttpUtility.JavaScriptStringEncode(e.Message) + " ');");
                 System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "alerta", varAlert, true);
             }
         }
@@ -200,7 +200,7 @@ namespace WebApplication1
             catch (Exception e)
             {
                 
-                string varAlert = string.Format("alert('Error: " + e.Message + " ');");
+                string varAlert = string.Format("alert('Error: " + HttpUtility.JavaScriptStringEncode(e.Message) + " ');");
                 System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "alerta", varAlert, true);
             }
         }
