@@ -43,6 +43,11 @@ namespace WebApplication1.Tests
             return await Read(await http.GetAsync(Root + path), path);
         }
 
+        public Task<Response> Follow(Response redirect)
+        {
+            return Get(redirect.Location.Substring(redirect.Location.IndexOf("/WebApplication1/") + "/WebApplication1/".Length));
+        }
+
         // Posts the page's form back with its hidden fields and the given fields, each named by the
         // end of its control name.
         public async Task<Response> Post(Response page, Dictionary<string, string> fields)
