@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Builds and starts the site and all it needs, in order: the ERP stand-ins (SQL Server and WSMovAlm),
 # fastcgi-mono-server4 serving /WebApplication1, and nginx in front on http://127.0.0.1:8080/.
-# `./start.sh stop` stops them. Logs and run files go to run/.
+# `./start.sh stop` stops them; `./start.sh test` starts them, runs the tests and stops them.
+# Logs and run files go to run/.
 set -eu
 top=$(cd "$(dirname "$0")" && pwd)
 run=$top/run
@@ -74,3 +75,8 @@ CONF
 nginx -c "$run/nginx.conf"
 wait_for http://127.0.0.1:8080/WebApplication1/ "the site"
 echo "Site: http://127.0.0.1:8080/WebApplication1/"
+
+if [ "${1:-}" = test ]; then
+  trap stop EXIT
+  dotnet test "$top/tests/WebApplication1.Tests"
+fi
