@@ -54,12 +54,14 @@ namespace WebApplication1.Catalogo
                 switch (id)
                 {
                     case "uno":
-                        SqlConnection sqlConn = new SqlConnection(Conn);
-                        sqlConn.Open();
-                        SqlDataAdapter sqlData = new SqlDataAdapter("select [Item No_]  from [GD Components, S_A_ de C_V_$Prod_ Order Line] where [Prod_ Order No_] = @op", sqlConn);
-                        sqlData.SelectCommand.Parameters.AddWithValue("@op", op ?? string.Empty);
-                        NoParte = sqlData.SelectCommand.ExecuteScalar().ToString();
-                        sqlConn.Close();
+                        using (SqlConnection sqlConn = new SqlConnection(Conn))
+                        {
+                            sqlConn.Open();
+                            SqlDataAdapter sqlData = new SqlDataAdapter("select [Item No_]  from [GD Components, S_A_ de C_V_$Prod_ Order Line] where [Prod_ Order No_] = @op", sqlConn);
+                            sqlData.SelectCommand.Parameters.AddWithValue("@op", op ?? string.Empty);
+                            NoParte = sqlData.SelectCommand.ExecuteScalar().ToString();
+                            sqlConn.Close();
+                        }
 
                         try
                         {
@@ -78,28 +80,30 @@ namespace WebApplication1.Catalogo
                         }
                         catch (Exception ex)
                         {
-                            string mensaje = String.Format(ex.Message);
+                            string mensaje = ex.Message;
                             string[] msg = mensaje.Split(':');
                             script = msg[0];
 
                             if (tamanio == 2)
                             {
-                                System.Web.HttpContext.Current.Response.Redirect("/WebApplication1/Catalogo/PantallaDoble.aspx?message=" + script + "&ops=" + ops, true);
+                                System.Web.HttpContext.Current.Response.Redirect("/WebApplication1/Catalogo/PantallaDoble.aspx?message=" + script + "&ops=" + ops, false);
                             }
                             else
                             {
-                                System.Web.HttpContext.Current.Response.Redirect("/WebApplication1/Catalogo/Pantalla.aspx?message=" + script + "&op=" + ops, true);
+                                System.Web.HttpContext.Current.Response.Redirect("/WebApplication1/Catalogo/Pantalla.aspx?message=" + script + "&op=" + ops, false);
                             }
                         }
                         break;
 
                     case "tres":
-                        SqlConnection sqlConn3 = new SqlConnection(Conn);
-                        sqlConn3.Open();
-                        SqlDataAdapter sqlData3 = new SqlDataAdapter("select [Item No_]  from [GD Components, S_A_ de C_V_$Prod_ Order Line] where [Prod_ Order No_] = @op", sqlConn3);
-                        sqlData3.SelectCommand.Parameters.AddWithValue("@op", op ?? string.Empty);
-                        NoParte = sqlData3.SelectCommand.ExecuteScalar().ToString();
-                        sqlConn3.Close();
+                        using (SqlConnection sqlConn3 = new SqlConnection(Conn))
+                        {
+                            sqlConn3.Open();
+                            SqlDataAdapter sqlData3 = new SqlDataAdapter("select [Item No_]  from [GD Components, S_A_ de C_V_$Prod_ Order Line] where [Prod_ Order No_] = @op", sqlConn3);
+                            sqlData3.SelectCommand.Parameters.AddWithValue("@op", op ?? string.Empty);
+                            NoParte = sqlData3.SelectCommand.ExecuteScalar().ToString();
+                            sqlConn3.Close();
+                        }
 
                         try
                         {
@@ -118,17 +122,17 @@ namespace WebApplication1.Catalogo
                         }
                         catch (Exception ex)
                         {
-                            string mensaje = String.Format(ex.Message);
+                            string mensaje = ex.Message;
                             string[] msg = mensaje.Split('.');
                             script = msg[0];
 
                             if (tamanio == 2)
                             {
-                                System.Web.HttpContext.Current.Response.Redirect("/WebApplication1/Catalogo/PantallaDoble.aspx?message=" + script + "&ops=" + ops, true);
+                                System.Web.HttpContext.Current.Response.Redirect("/WebApplication1/Catalogo/PantallaDoble.aspx?message=" + script + "&ops=" + ops, false);
                             }
                             else
                             {
-                                System.Web.HttpContext.Current.Response.Redirect("/WebApplication1/Catalogo/Pantalla.aspx?message=" + script + "&op=" + ops, true);
+                                System.Web.HttpContext.Current.Response.Redirect("/WebApplication1/Catalogo/Pantalla.aspx?message=" + script + "&op=" + ops, false);
                             }
                         }
                         break;
@@ -136,8 +140,9 @@ namespace WebApplication1.Catalogo
 
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                script = ex.Message;
                 if (tamanio == 2)
                 {
                     System.Web.HttpContext.Current.Response.Redirect("/WebApplication1/Catalogo/PantallaDoble.aspx?message=" + script + "&ops=" + ops, true);

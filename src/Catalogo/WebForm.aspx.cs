@@ -26,11 +26,11 @@ namespace WebApplication1.Catalogo
             nav.Items.Remove(nav.FindItem("Ensambles"));
             nav.Items.Remove(nav.FindItem("Inyeccion"));
             
-            string msg = Request.QueryString["message"].ToString();
+            string msg = Request.QueryString["message"] ?? string.Empty;
 
             if(!IsPostBack){
                 if(msg != ""){
-                    string script = string.Format("alert('" + HttpUtility.JavaScriptStringEncode(msg) + "');");
+                    string script = "alert('" + HttpUtility.JavaScriptStringEncode(msg) + "');";
                     ScriptManager.RegisterStartupScript(this, typeof(Page), "alerta", script, true);              
                 }
             }
@@ -42,27 +42,30 @@ namespace WebApplication1.Catalogo
             llenarPantallaLH(opSplit[0]);
             llenarPantallaRH(opSplit[1]);
 
-            //Radio Button
-            ListItem rbLH = new ListItem();
-            ListItem rbRH = new ListItem();
+            if (!IsPostBack)
+            {
+                //Radio Button
+                ListItem rbLH = new ListItem();
+                ListItem rbRH = new ListItem();
 
-            rbLH.Value = "0";
-            rbLH.Text = lblOpLH.Text;
+                rbLH.Value = "0";
+                rbLH.Text = lblOpLH.Text;
 
-            rblScraps.Items.Add(rbLH);
-            rblTimeOut.Items.Add(rbLH);
-            rblRechazos.Items.Add(rbLH);
+                rblScraps.Items.Add(rbLH);
+                rblTimeOut.Items.Add(rbLH);
+                rblRechazos.Items.Add(rbLH);
 
-            rbRH.Value = "1";
-            rbRH.Text = lblOpRH.Text;
+                rbRH.Value = "1";
+                rbRH.Text = lblOpRH.Text;
 
-            rblScraps.Items.Add(rbRH);
-            rblTimeOut.Items.Add(rbRH);
-            rblRechazos.Items.Add(rbRH);
+                rblScraps.Items.Add(rbRH);
+                rblTimeOut.Items.Add(rbRH);
+                rblRechazos.Items.Add(rbRH);
 
-            llenarScraps();
-            llenarTime();
-            llenarRechazo();
+                llenarScraps();
+                llenarTime();
+                llenarRechazo();
+            }
         }
         //Llenado de Dropdownlists
         protected void ddlScraps_SelectedIndexChanged(object sender, EventArgs e)
@@ -94,7 +97,8 @@ namespace WebApplication1.Catalogo
             }
             catch (Exception ex)
             {
-                string script = string.Format("alert('Error: " + ex.Message + " ');");
+                sqlConn.Close();
+                string script = "alert('Error: " + HttpUtility.JavaScriptStringEncode(ex.Message) + " ');";
                 ScriptManager.RegisterStartupScript(this, typeof(Page), "alerta", script, true);
             }
         }
@@ -118,7 +122,8 @@ namespace WebApplication1.Catalogo
             }
             catch (Exception ex)
             {
-                string script = string.Format("alert('Error: " + ex.Message + " ');");
+                sqlConn.Close();
+                string script = "alert('Error: " + HttpUtility.JavaScriptStringEncode(ex.Message) + " ');";
                 ScriptManager.RegisterStartupScript(this, typeof(Page), "alerta", script, true);
             }
         }
@@ -142,7 +147,8 @@ namespace WebApplication1.Catalogo
             }
             catch (Exception ex)
             {
-                string script = string.Format("alert('Error: " + ex.Message + " ');");
+                sqlConn.Close();
+                string script = "alert('Error: " + HttpUtility.JavaScriptStringEncode(ex.Message) + " ');";
                 ScriptManager.RegisterStartupScript(this, typeof(Page), "alerta", script, true);
             }
         }
@@ -165,7 +171,7 @@ namespace WebApplication1.Catalogo
 
                 sqlData2 = new SqlDataAdapter("select  [Cross-Reference No_]  from [GD Components, S_A_ de C_V_$Item Cross Reference] where [Item No_] = @item", sqlConn);
                 sqlData2.SelectCommand.Parameters.AddWithValue("@item", NoParte);
-                lblClienteLH.Text = sqlData2.SelectCommand.ExecuteScalar().ToString();
+                lblClienteLH.Text = Convert.ToString(sqlData2.SelectCommand.ExecuteScalar());
 
                 sqlData = new SqlDataAdapter("select  [Description]  from [GD Components, S_A_ de C_V_$Prod_ Order Line] where [Prod_ Order No_] = @op", sqlConn);
                 sqlData.SelectCommand.Parameters.AddWithValue("@op", NoOPLS);
@@ -232,7 +238,8 @@ namespace WebApplication1.Catalogo
             }
             catch (Exception ex)
             {
-                string script = string.Format("alert('Error: " + ex.Message + " ');");
+                sqlConn.Close();
+                string script = "alert('Error: " + HttpUtility.JavaScriptStringEncode(ex.Message) + " ');";
                 ScriptManager.RegisterStartupScript(this, typeof(Page), "alerta", script, true);
             }
         }
@@ -255,7 +262,7 @@ namespace WebApplication1.Catalogo
 
                 sqlData2 = new SqlDataAdapter("select  [Cross-Reference No_]  from [GD Components, S_A_ de C_V_$Item Cross Reference] where [Item No_] = @item", sqlConn);
                 sqlData2.SelectCommand.Parameters.AddWithValue("@item", NoParte);
-                lblClienteRH.Text = sqlData2.SelectCommand.ExecuteScalar().ToString();
+                lblClienteRH.Text = Convert.ToString(sqlData2.SelectCommand.ExecuteScalar());
 
                 sqlData = new SqlDataAdapter("select  [Description]  from [GD Components, S_A_ de C_V_$Prod_ Order Line] where [Prod_ Order No_] = @op", sqlConn);
                 sqlData.SelectCommand.Parameters.AddWithValue("@op", NoOPLS);
@@ -322,7 +329,8 @@ namespace WebApplication1.Catalogo
             }
             catch (Exception ex)
             {
-                string script = string.Format("alert('Error: " + ex.Message + " ');");
+                sqlConn.Close();
+                string script = "alert('Error: " + HttpUtility.JavaScriptStringEncode(ex.Message) + " ');";
                 ScriptManager.RegisterStartupScript(this, typeof(Page), "alerta", script, true);
             }
         }

@@ -1,11 +1,11 @@
 /*
  * Shows one production order's details and fills three reason dropdowns. Page_Load takes the order
  * number from the first ';'-separated part of the op query value and trims the master menu. It
- * then calls llenarPantalla for the labels and llenarScraps, llenarTime and llenarRechazo for the
- * dropdowns, on every request including postbacks. Each fill method puts a fresh connection in the
- * shared sqlConn field and reuses the shared adapter and DataSet fields, so they run strictly one
- * after another. An exception inside any fill method is caught and shown as a browser alert
- * instead of failing the page.
+ * then calls llenarPantalla for the labels on every request, and llenarScraps, llenarTime and
+ * llenarRechazo for the dropdowns on the first one only, so a postback keeps the chosen reasons.
+ * Each fill method puts a fresh connection in the shared sqlConn field and reuses the shared
+ * adapter and DataSet fields, so they run strictly one after another. An exception inside any
+ * fill method is caught and shown as a browser alert instead of failing the page.
  */
 using System;
 using System.Collections.Generic;
@@ -42,9 +42,9 @@ namespace WebApplication1.Catalogo
         private string Conn = ConfigurationManager.ConnectionStrings["ConnectionSQLServer"].ConnectionString;
         protected void Page_Load(object sender, EventArgs e)
         {
-            // Both message and op must be in the query string, because indexing a missing key
-            // yields null and ToString then throws before anything is filled.
-            string scName = Request.QueryString["message"].ToString();
+            // op must be in the query string, because indexing a missing key yields null and
+            // ToString then throws before anything is filled; a missing message counts as empty.
+            string scName = Request.QueryString["message"] ?? string.Empty;
             if (!IsPostBack)
             {
                 // Registered only on the first GET, so a postback does not repeat the alert.
@@ -52,7 +52,7 @@ namespace WebApplication1.Catalogo
                 {
                     // JavaScriptStringEncode escapes quotes and control characters so the text
                     // fits inside the single-quoted alert argument.
-                    string varAlert = string.Format("alert('" + HttpUtility.JavaScriptStringEncode(scName) + "');");
+                    string varAlert = "alert('" + HttpUtility.JavaScriptStringEncode(scName) + "');";
                     // Every alert on this page uses the key "alerta" with the same type, and
                     // ScriptManager keeps only the first script registered under a given type and
                     // key, so a later error alert in the same request is not added.
@@ -79,9 +79,12 @@ namespace WebApplication1.Catalogo
             llenarPantalla(scReportName[0]);
             lblOp.Text = scReportName[0].ToString(); 
 
-            llenarScraps();
-            llenarTime();
-            llenarRechazo();
+            if (!IsPostBack)
+            {
+                llenarScraps();
+                llenarTime();
+                llenarRechazo();
+            }
         }
 
         protected void ddlBasura_SelectedIndexChanged(object sender, EventArgs e)
@@ -105,7 +108,8 @@ namespace WebApplication1.Catalogo
         /// cross-reference lookup, the truncated packing unit is the quantity used by the
         /// label-count queries, and the routing number selects the lines whose cycle times are
         /// summed. If a query finds no row, ExecuteScalar returns null and ToString throws, so the
-        /// remaining labels keep their markup values and an error alert is raised.
+        /// remaining labels keep their markup values and an error alert is raised; only a part with
+        /// no cross reference leaves the customer label empty and goes on.
         /// </summary>
         protected void llenarPantalla(string NoOPLS)
         {
@@ -125,7 +129,7 @@ namespace WebApplication1.Catalogo
                 sqlData2 = new SqlDataAdapter("select  [Cross-Reference No_]  from [BeldaTec, S_A_ de C_V_$Item Cross Reference] where [Item No_] = @Parte", sqlConn);
                 sqlData2.SelectCommand.Parameters.AddWithValue("@Parte", Parte);
                 // When a part has several cross references, only the first one returned is shown.
-                lblCliente.Text = sqlData2.SelectCommand.ExecuteScalar().ToString();
+                lblCliente.Text = Convert.ToString(sqlData2.SelectCommand.ExecuteScalar());
 
                 sqlData = new SqlDataAdapter("select  [Description]  from [BeldaTec, S_A_ de C_V_$Prod_ Order Line] where [Prod_ Order No_] = @NoOPLS", sqlConn);
                 sqlData.SelectCommand.Parameters.AddWithValue("@NoOPLS", NoOPLS);
@@ -205,9 +209,10 @@ namespace WebApplication1.Catalogo
             }
             catch (Exception e)
             {
+                sqlConn.Close();
                 // Any failure stops the remaining queries, and the exception message becomes the
                 // alert text.
-                string varAlert = string.Format("alert('Error: " + e.Message + " ');");
+                string varAlert = "alert('Error: " + HttpUtility.JavaScriptStringEncode(e.Message) + " ');";
                 System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "alerta", varAlert, true);
             }
         }
@@ -238,7 +243,8 @@ namespace WebApplication1.Catalogo
             }
             catch (Exception e)
             {
-                string varAlert = string.Format("alert('Error: " + e.Message + " ');");
+                sqlConn.Close();
+                string varAlert = "alert('Error: " + HttpUtility.JavaScriptStringEncode(e.Message) + " ');";
                 System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "alerta", varAlert, true);
             }
         }
@@ -265,7 +271,8 @@ namespace WebApplication1.Catalogo
             }
             catch (Exception e)
             {
-                string varAlert = string.Format("alert('Error: " + e.Message + " ');");
+                sqlConn.Close();
+                string varAlert = "alert('Error: " + HttpUtility.JavaScriptStringEncode(e.Message) + " ');";
                 System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "alerta", varAlert, true);
             }
         }
@@ -292,7 +299,8 @@ namespace WebApplication1.Catalogo
             }
             catch (Exception e)
             {
-                string varAlert = string.Format("alert('Error: " + e.Message + " ');");
+                sqlConn.Close();
+                string varAlert = "alert('Error: " + HttpUtility.JavaScriptStringEncode(e.Message) + " ');";
                 System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "alerta", varAlert, true);
             }
         }

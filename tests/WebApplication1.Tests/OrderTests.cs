@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Xunit;
@@ -16,10 +18,30 @@ namespace WebApplication1.Tests
             return Databases.Sql(Databases.Erp, "select distinct [Prod_ Order No_], [Item No_], [Reason Code] from [GD Components, S_A_ de C_V_$Item Journal Line] where [Quantity] = " + quantity);
         }
 
+        private static string Selected(Response page, string list)
+        {
+            return Regex.Match(page.Html, "<select name=\"[^\"]*" + list + "\"(?:(?!</select>).)*?<option selected=\"selected\" value=\"([^\"]*)\"", RegexOptions.Singleline).Groups[1].Value;
+        }
+
+        // Runs the test with the given SQL applied to the ERP stand-in's database, then undoes it.
+        private static async Task With(string change, string undo, Func<Task> test)
+        {
+            Databases.Sql(Databases.Erp, change);
+            try
+            {
+                await test();
+            }
+            finally
+            {
+                Databases.Sql(Databases.Erp, undo);
+            }
+        }
+
         [Fact]
         public async Task SingleScreenShowsTheOrderAndItsReasonLists()
         {
-            var page = await new Browser().Get("Catalogo/Pantalla.aspx?message=Hola&op=OP-1001");
+            var visitor = new Browser();
+            var page = await visitor.Get("Catalogo/Pantalla.aspx?message=Hola&op=OP-1001");
 
             Assert.Equal("OP-1001", page.Label("lblOp"));
             Assert.Equal("PT-338-LH", page.Label("lblParte"));
@@ -41,21 +63,35 @@ namespace WebApplication1.Tests
             Assert.Equal(new[] { "Hola" }, page.Alerts);
             Assert.Contains(">Regresar</a>", page.Html);
             Assert.DoesNotContain(">Ensambles</a>", page.Html);
+
+            var postedBack = await visitor.Post(page, new Dictionary<string, string> { ["$ddlBasura"] = "SC02", ["$ddlRechazo"] = "SC03" });
+            Assert.Equal("SC02", Selected(postedBack, "ddlBasura"));
+            Assert.Equal("SC03", Selected(postedBack, "ddlRechazo"));
+            Assert.Equal("PT-338-LH", postedBack.Label("lblParte"));
         }
 
         [Fact]
-        public async Task SingleScreenShowsAnErrorForAnUnknownOrder()
+        public async Task SingleScreenShowsAnErrorForAnUnknownOrderOrAFailingQuery()
         {
             var page = await new Browser().Get("Catalogo/Pantalla.aspx?message=&op=OP-9999");
 
             Assert.StartsWith("Error: ", Assert.Single(page.Alerts));
             Assert.Equal("OP-9999", page.Label("lblOp"));
+
+            const string table = "[BeldaTec, S_A_ de C_V_$Item Cross Reference]";
+            await With("alter table " + table + " rename column [Cross-Reference No_] to [Old]", "alter table " + table + " rename column [Old] to [Cross-Reference No_]", async () =>
+            {
+                page = await new Browser().Get("Catalogo/Pantalla.aspx?message=&op=OP-1001");
+                Assert.StartsWith("Error: ", Assert.Single(page.Alerts));
+                Assert.Contains("Cross-Reference No_", page.Alerts[0]);
+            });
         }
 
         [Fact]
         public async Task DoubleScreenShowsBothOrdersAndLetsEachReasonPickOne()
         {
-            var page = await new Browser().Get("Catalogo/PantallaDoble.aspx?message=&ops=OP-1001*OP-1002");
+            var visitor = new Browser();
+            var page = await visitor.Get("Catalogo/PantallaDoble.aspx?ops=OP-1001*OP-1002");
 
             Assert.Equal("OP-1001", page.Label("lblOpLH"));
             Assert.Equal("OP-1002", page.Label("lblOpRH"));
@@ -80,6 +116,24 @@ namespace WebApplication1.Tests
                 Assert.Matches("name=\"[^\"]*" + list + "\" value=\"1\" /><label [^>]*>OP-1002</label>", page.Html);
             }
             Assert.Empty(page.Alerts);
+
+            var postedBack = await visitor.Post(page, new Dictionary<string, string> { ["$rblScraps"] = "1", ["$ddlScraps"] = "SC02" });
+            Assert.Equal("SC02", Selected(postedBack, "ddlScraps"));
+            Assert.Single(Regex.Matches(postedBack.Html, "name=\"[^\"]*rblScraps\" value=\"1\""));
+        }
+
+        [Fact]
+        public async Task DoubleScreenLeavesTheCustomerEmptyForAPartWithoutCrossReference()
+        {
+            const string table = "[GD Components, S_A_ de C_V_$Item Cross Reference]";
+            await With("delete from " + table + " where [Item No_] = 'PT-338-RH'", "insert into " + table + " values ('PT-338-RH', 'CLI-338-R')", async () =>
+            {
+                var page = await new Browser().Get("Catalogo/PantallaDoble.aspx?message=&ops=OP-1001*OP-1002");
+                Assert.Equal("", page.Label("lblClienteRH"));
+                Assert.Equal("Ensamble 338 lado derecho", page.Label("lblDescripcionRH"));
+                Assert.Equal("2", page.Label("lblIncompletasRH"));
+                Assert.Empty(page.Alerts);
+            });
         }
 
         [Theory]
@@ -115,12 +169,12 @@ namespace WebApplication1.Tests
         }
 
         [Fact]
-        public async Task SaveForAnUnknownOrderReturnsWithoutAMessageOrALine()
+        public async Task SaveForAnUnknownOrderReturnsItsErrorAndWritesNoLine()
         {
             string before = Databases.Sql(Databases.Erp, "select count(*) from [GD Components, S_A_ de C_V_$Item Journal Line]");
             var refused = await new Browser().Get("Catalogo/GuardarDatos.aspx?id=uno&op=OP-9999&ops=OP-9999&valor=5&descrip=SC01&motivo=Rebaba");
 
-            Assert.EndsWith("/WebApplication1/Catalogo/Pantalla.aspx?message=&op=OP-9999", refused.Location);
+            Assert.EndsWith("/WebApplication1/Catalogo/Pantalla.aspx?message=Object reference not set to an instance of an object&op=OP-9999", refused.Location);
             Assert.Equal(before, Databases.Sql(Databases.Erp, "select count(*) from [GD Components, S_A_ de C_V_$Item Journal Line]"));
         }
     }
