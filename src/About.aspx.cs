@@ -76,8 +76,8 @@ namespace WebApplication1
             }
             catch (Exception e)
             {
-                
-                string varAlert = string.Format("alert('Error: " + HttpUtility.JavaScriptStringEncode(e.Message) + " ');");
+                sqlConn.Close();
+                string varAlert = "alert('Error: " + HttpUtility.JavaScriptStringEncode(e.Message) + " ');";
                 System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "alerta", varAlert, true);
             }
         }
@@ -101,8 +101,8 @@ namespace WebApplication1
             }
             catch (Exception e)
             {
-               
-                string varAlert = string.Format("alert('Error: " + HttpUtility.JavaScriptStringEncode(e.Message) + " ');");
+                sqlConn.Close();
+                string varAlert = "alert('Error: " + HttpUtility.JavaScriptStringEncode(e.Message) + " ');";
                 System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "alerta", varAlert, true);
             }
         }
@@ -125,8 +125,8 @@ namespace WebApplication1
             }
             catch (Exception e)
             {
-                
-                string varAlert = string.Format("alert('Error: " + HttpUtility.JavaScriptStringEncode(e.Message) + " ');");
+                sqlConn.Close();
+                string varAlert = "alert('Error: " + HttpUtility.JavaScriptStringEncode(e.Message) + " ');";
                 System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "alerta", varAlert, true);
             }
         }
@@ -148,8 +148,8 @@ namespace WebApplication1
             }
             catch (Exception e)
             {
-                
-                string varAlert = string.Format("alert('Error: " + HttpUtility.JavaScriptStringEncode(e.Message) + " ');");
+                sqlConn.Close();
+                string varAlert = "alert('Error: " + HttpUtility.JavaScriptStringEncode(e.Message) + " ');";
                 System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "alerta", varAlert, true);
             }
         }
@@ -173,8 +173,8 @@ namespace WebApplication1
             }
             catch (Exception e)
             {
-                
-                string varAlert = string.Format("alert('Error: " + HttpUtility.JavaScriptStringEncode(e.Message) + " ');");
+                sqlConn.Close();
+                string varAlert = "alert('Error: " + HttpUtility.JavaScriptStringEncode(e.Message) + " ');";
                 System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "alerta", varAlert, true);
             }
         }
@@ -199,8 +199,8 @@ namespace WebApplication1
             }
             catch (Exception e)
             {
-                
-                string varAlert = string.Format("alert('Error: " + HttpUtility.JavaScriptStringEncode(e.Message) + " ');");
+                sqlConn.Close();
+                string varAlert = "alert('Error: " + HttpUtility.JavaScriptStringEncode(e.Message) + " ');";
                 System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "alerta", varAlert, true);
             }
         }

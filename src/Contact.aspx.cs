@@ -46,6 +46,7 @@ namespace WebApplication1
             }
             catch (Exception ex)
             {
+                sqlConn.Close();
                 string errorMessaje = "alert('Error: " + System.Web.HttpUtility.JavaScriptStringEncode(ex.Message) + " ');";
                 System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "alerta", errorMessaje, true);
             }
@@ -65,6 +66,7 @@ namespace WebApplication1
             }
             catch (Exception ex)
             {
+                sqlConn.Close();
                 string errorMessaje = "alert('Error: " + System.Web.HttpUtility.JavaScriptStringEncode(ex.Message) + " ');";
                 System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "alerta", errorMessaje, true);
             }
@@ -84,6 +86,7 @@ namespace WebApplication1
             }
             catch (Exception ex)
             {
+                sqlConn.Close();
                 string errorMessaje = "alert('Error: " + System.Web.HttpUtility.JavaScriptStringEncode(ex.Message) + " ');";
                 System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "alerta", errorMessaje, true);
             }
@@ -103,6 +106,7 @@ namespace WebApplication1
             }
             catch (Exception ex)
             {
+                sqlConn.Close();
                 string errorMessaje = "alert('Error: " + System.Web.HttpUtility.JavaScriptStringEncode(ex.Message) + " ');";
                 System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "alerta", errorMessaje, true);
             }
@@ -122,6 +126,7 @@ namespace WebApplication1
             }
             catch (Exception ex)
             {
+                sqlConn.Close();
                 string errorMessaje = "alert('Error: " + System.Web.HttpUtility.JavaScriptStringEncode(ex.Message) + " ');";
                 System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "alerta", errorMessaje, true);
             }
@@ -141,6 +146,7 @@ namespace WebApplication1
             }
             catch (Exception ex)
             {
+                sqlConn.Close();
                 string errorMessaje = "alert('Error: " + System.Web.HttpUtility.JavaScriptStringEncode(ex.Message) + " ');";
                 System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "alerta", errorMessaje, true);
             }
@@ -160,6 +166,7 @@ namespace WebApplication1
             }
             catch (Exception ex)
             {
+                sqlConn.Close();
                 string errorMessaje = "alert('Error: " + System.Web.HttpUtility.JavaScriptStringEncode(ex.Message) + " ');";
                 System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "alerta", errorMessaje, true);
             }
@@ -179,6 +186,7 @@ namespace WebApplication1
             }
             catch (Exception ex)
             {
+                sqlConn.Close();
                 string errorMessaje = "alert('Error: " + System.Web.HttpUtility.JavaScriptStringEncode(ex.Message) + " ');";
                 System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "alerta", errorMessaje, true);
             }
@@ -198,6 +206,7 @@ namespace WebApplication1
             }
             catch (Exception ex)
             {
+                sqlConn.Close();
                 string errorMessaje = "alert('Error: " + System.Web.HttpUtility.JavaScriptStringEncode(ex.Message) + " ');";
                 System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "alerta", errorMessaje, true);
             }
@@ -217,6 +226,7 @@ namespace WebApplication1
             }
             catch (Exception ex)
             {
+                sqlConn.Close();
                 string errorMessaje = "alert('Error: " + System.Web.HttpUtility.JavaScriptStringEncode(ex.Message) + " ');";
                 System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "alerta", errorMessaje, true);
             }
@@ -236,6 +246,7 @@ namespace WebApplication1
             }
             catch (Exception ex)
             {
+                sqlConn.Close();
                 string errorMessaje = "alert('Error: " + System.Web.HttpUtility.JavaScriptStringEncode(ex.Message) + " ');";
                 System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "alerta", errorMessaje, true);
             }
@@ -255,6 +266,7 @@ namespace WebApplication1
             }
             catch (Exception ex)
             {
+                sqlConn.Close();
                 string errorMessaje = "alert('Error: " + System.Web.HttpUtility.JavaScriptStringEncode(ex.Message) + " ');";
                 System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "alerta", errorMessaje, true);
             }
@@ -274,6 +286,7 @@ namespace WebApplication1
             }
             catch (Exception ex)
             {
+                sqlConn.Close();
                 string errorMessaje = "alert('Error: " + System.Web.HttpUtility.JavaScriptStringEncode(ex.Message) + " ');";
                 System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "alerta", errorMessaje, true);
             }
@@ -293,6 +306,7 @@ namespace WebApplication1
             }
             catch (Exception ex)
             {
+                sqlConn.Close();
                 string errorMessaje = "alert('Error: " + System.Web.HttpUtility.JavaScriptStringEncode(ex.Message) + " ');";
                 System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "alerta", errorMessaje, true);
             }
@@ -312,6 +326,7 @@ namespace WebApplication1
             }
             catch (Exception ex)
             {
+                sqlConn.Close();
                 string errorMessaje = "alert('Error: " + System.Web.HttpUtility.JavaScriptStringEncode(ex.Message) + " ');";
                 System.Web.UI.ScriptManager.RegisterStartupScript(this, typeof(System.Web.UI.Page), "alerta", errorMessaje, true);
             }
