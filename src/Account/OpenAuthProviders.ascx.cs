@@ -1,5 +1,5 @@
 /*
- * Starts an external sign-in when its form posts a provider name. On a first GET carrying that
+ * Starts an external sign-in when its form posts a provider name. On a postback carrying that
  * field, it asks OpenAuth to send the user to that provider with RegisterExternalLogin.aspx as the
  * callback and adds the resolved ReturnUrl. GetProviderNames supplies the registered providers for
  * display.
@@ -17,7 +17,7 @@ namespace WebApplication1.Account
     {
         protected void Page_Load(object sender, EventArgs e)
         {
-            if (!IsPostBack)
+            if (IsPostBack)
             {
                 string provider = Request.Form["provider"];
                 if (provider == null)

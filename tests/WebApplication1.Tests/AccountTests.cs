@@ -62,11 +62,16 @@ namespace WebApplication1.Tests
         [Fact]
         public async Task LoginPageKeepsReturnUrlForRegisteringAndListsNoExternalProvider()
         {
-            var page = await new Browser().Get("Account/Login.aspx?ReturnUrl=%2fWebApplication1%2fAbout.aspx");
+            var visitor = new Browser();
+            var page = await visitor.Get("Account/Login.aspx?ReturnUrl=%2fWebApplication1%2fAbout.aspx");
 
             Assert.Contains("href=\"Register.aspx?ReturnUrl=%2fWebApplication1%2fAbout.aspx\"", page.Html);
             Assert.Contains("No hay servicios de inicio de sesión externos configurados.", page.Html);
             Assert.DoesNotContain("name=\"provider\"", page.Html);
+
+            // A posted provider starts its sign-in, which OpenAuth refuses for one that is not registered.
+            var signIn = await visitor.Post(page, new Dictionary<string, string> { ["provider"] = "google" });
+            Assert.Contains("The provider 'google' is not registered.", WebUtility.HtmlDecode(signIn.Html));
         }
 
         [Fact]

@@ -48,15 +48,15 @@ namespace WebApplication1.Tests
             return Get(redirect.Location.Substring(redirect.Location.IndexOf("/WebApplication1/") + "/WebApplication1/".Length));
         }
 
-        // Posts the page's form back with its hidden fields and the given fields, each named by the
-        // end of its control name.
+        // Posts the page's form back with its hidden fields and the given fields, each named in full,
+        // or by the end of its control name when that starts with '$'.
         public async Task<Response> Post(Response page, Dictionary<string, string> fields)
         {
             var form = Regex.Matches(page.Html, "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\"")
                 .ToDictionary(m => m.Groups[1].Value, m => WebUtility.HtmlDecode(m.Groups[2].Value));
             foreach (var field in fields)
             {
-                form[field.Key.StartsWith("__") ? field.Key : page.Field(field.Key)] = field.Value;
+                form[field.Key.StartsWith("$") ? page.Field(field.Key) : field.Key] = field.Value;
             }
             return await Read(await http.PostAsync(Root + page.Url, new FormUrlEncodedContent(form)), page.Url);
         }
