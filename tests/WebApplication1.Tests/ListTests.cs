@@ -63,8 +63,8 @@ namespace WebApplication1.Tests
         [Fact]
         public async Task AFailingQueryShowsItsErrorAndTheOtherGridsStillFill()
         {
-            Databases.Sql(Databases.Erp, "alter table " + ProductionOrder + " rename column [Routing No] to [Routing No Old]");
-            try
+            await Databases.With("alter table " + ProductionOrder + " rename column [Routing No] to [Routing No Old]",
+                "alter table " + ProductionOrder + " rename column [Routing No Old] to [Routing No]", async () =>
             {
                 var page = await new Browser().Get("About.aspx");
 
@@ -73,11 +73,7 @@ namespace WebApplication1.Tests
                 Assert.Empty(Orders(page, 1));
                 Assert.Equal(new[] { "OP-1007" }, Orders(page, 5));
                 Assert.Equal(new[] { "OP-1004" }, Orders(page, 6));
-            }
-            finally
-            {
-                Databases.Sql(Databases.Erp, "alter table " + ProductionOrder + " rename column [Routing No Old] to [Routing No]");
-            }
+            });
         }
     }
 }

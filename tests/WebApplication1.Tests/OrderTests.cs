@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
@@ -21,20 +20,6 @@ namespace WebApplication1.Tests
         private static string Selected(Response page, string list)
         {
             return Regex.Match(page.Html, "<select name=\"[^\"]*" + list + "\"(?:(?!</select>).)*?<option selected=\"selected\" value=\"([^\"]*)\"", RegexOptions.Singleline).Groups[1].Value;
-        }
-
-        // Runs the test with the given SQL applied to the ERP stand-in's database, then undoes it.
-        private static async Task With(string change, string undo, Func<Task> test)
-        {
-            Databases.Sql(Databases.Erp, change);
-            try
-            {
-                await test();
-            }
-            finally
-            {
-                Databases.Sql(Databases.Erp, undo);
-            }
         }
 
         [Fact]
@@ -79,7 +64,7 @@ namespace WebApplication1.Tests
             Assert.Equal("OP-9999", page.Label("lblOp"));
 
             const string table = "[BeldaTec, S_A_ de C_V_$Item Cross Reference]";
-            await With("alter table " + table + " rename column [Cross-Reference No_] to [Old]", "alter table " + table + " rename column [Old] to [Cross-Reference No_]", async () =>
+            await Databases.With("alter table " + table + " rename column [Cross-Reference No_] to [Old]", "alter table " + table + " rename column [Old] to [Cross-Reference No_]", async () =>
             {
                 page = await new Browser().Get("Catalogo/Pantalla.aspx?message=&op=OP-1001");
                 Assert.StartsWith("Error: ", Assert.Single(page.Alerts));
@@ -126,7 +111,7 @@ namespace WebApplication1.Tests
         public async Task DoubleScreenLeavesTheCustomerEmptyForAPartWithoutCrossReference()
         {
             const string table = "[GD Components, S_A_ de C_V_$Item Cross Reference]";
-            await With("delete from " + table + " where [Item No_] = 'PT-338-RH'", "insert into " + table + " values ('PT-338-RH', 'CLI-338-R')", async () =>
+            await Databases.With("delete from " + table + " where [Item No_] = 'PT-338-RH'", "insert into " + table + " values ('PT-338-RH', 'CLI-338-R')", async () =>
             {
                 var page = await new Browser().Get("Catalogo/PantallaDoble.aspx?message=&ops=OP-1001*OP-1002");
                 Assert.Equal("", page.Label("lblClienteRH"));

@@ -95,6 +95,20 @@ namespace WebApplication1.Tests
             return output.Trim();
         }
 
+        // Runs the test with the given SQL applied to the ERP stand-in's database, then undoes it.
+        public static async Task With(string change, string undo, System.Func<Task> test)
+        {
+            Sql(Erp, change);
+            try
+            {
+                await test();
+            }
+            finally
+            {
+                Sql(Erp, undo);
+            }
+        }
+
         private static string FindTop()
         {
             string folder = Directory.GetCurrentDirectory();
