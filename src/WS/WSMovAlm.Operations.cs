@@ -5,54 +5,6 @@ namespace WebApplication1.WS {
     public partial class WSMovAlm : System.Web.Services.Protocols.SoapHttpClientProtocol {
 
         /// <remarks/>
-        public event ConfirmaStatusDiarioCompletedEventHandler ConfirmaStatusDiarioCompleted {
-            add {
-                ConfirmaStatusDiarioCompletedEventHandler handler = this.bv;
-                ConfirmaStatusDiarioCompletedEventHandler handler2;
-                do {
-                    handler2 = handler;
-                    ConfirmaStatusDiarioCompletedEventHandler handler3 = ((ConfirmaStatusDiarioCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.bv, handler3, handler2);
-                }
-                while ((object.ReferenceEquals(handler, handler2) == false));
-            }
-            remove {
-                ConfirmaStatusDiarioCompletedEventHandler handler = this.bv;
-                ConfirmaStatusDiarioCompletedEventHandler handler2;
-                do {
-                    handler2 = handler;
-                    ConfirmaStatusDiarioCompletedEventHandler handler3 = ((ConfirmaStatusDiarioCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.bv, handler3, handler2);
-                }
-                while ((object.ReferenceEquals(handler, handler2) == false));
-            }
-        }
-
-        /// <remarks/>
-        public event ConsultaLoteEtiquetasSalidasCompletedEventHandler ConsultaLoteEtiquetasSalidasCompleted {
-            add {
-                ConsultaLoteEtiquetasSalidasCompletedEventHandler handler = this.bw;
-                ConsultaLoteEtiquetasSalidasCompletedEventHandler handler2;
-                do {
-                    handler2 = handler;
-                    ConsultaLoteEtiquetasSalidasCompletedEventHandler handler3 = ((ConsultaLoteEtiquetasSalidasCompletedEventHandler)(System.Delegate.Combine(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.bw, handler3, handler2);
-                }
-                while ((object.ReferenceEquals(handler, handler2) == false));
-            }
-            remove {
-                ConsultaLoteEtiquetasSalidasCompletedEventHandler handler = this.bw;
-                ConsultaLoteEtiquetasSalidasCompletedEventHandler handler2;
-                do {
-                    handler2 = handler;
-                    ConsultaLoteEtiquetasSalidasCompletedEventHandler handler3 = ((ConsultaLoteEtiquetasSalidasCompletedEventHandler)(System.Delegate.Remove(handler2, value)));
-                    handler = System.Threading.Interlocked.CompareExchange(ref this.bw, handler3, handler2);
-                }
-                while ((object.ReferenceEquals(handler, handler2) == false));
-            }
-        }
-
-        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:microsoft-dynamics-schemas/codeunit/WSMovAlm:ReadBarCode", RequestNamespace="urn:microsoft-dynamics-schemas/codeunit/WSMovAlm", ResponseElementName="ReadBarCode_Result", ResponseNamespace="urn:microsoft-dynamics-schemas/codeunit/WSMovAlm", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("return_value")]
         public bool ReadBarCode(string textBarcode, string typeTransation, ref string rtrnOP, ref string rtrnItemNo, ref string rtrnQty, ref string rtrnLoteNo, ref string rtnCustNo, ref string rtrnEntryNoLabl, ref string rtnMessage) {
@@ -99,9 +51,9 @@ namespace WebApplication1.WS {
         }
 
         private void OnReadBarCodeOperationCompleted(object arg) {
-            if ((this.d != null)) {
+            if ((this.ReadBarCodeCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.d(this, new ReadBarCodeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ReadBarCodeCompleted(this, new ReadBarCodeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -141,9 +93,9 @@ namespace WebApplication1.WS {
         }
 
         private void OnDiarioConsumoOperationCompleted(object arg) {
-            if ((this.f != null)) {
+            if ((this.DiarioConsumoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.f(this, new DiarioConsumoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DiarioConsumoCompleted(this, new DiarioConsumoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -181,9 +133,9 @@ namespace WebApplication1.WS {
         }
 
         private void OnDiarioSalidaOperationCompleted(object arg) {
-            if ((this.g != null)) {
+            if ((this.DiarioSalidaCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.g(this, new DiarioSalidaCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DiarioSalidaCompleted(this, new DiarioSalidaCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -221,9 +173,9 @@ namespace WebApplication1.WS {
         }
 
         private void OnDiarioSalidaCancelOperationCompleted(object arg) {
-            if ((this.h != null)) {
+            if ((this.DiarioSalidaCancelCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.h(this, new DiarioSalidaCancelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DiarioSalidaCancelCompleted(this, new DiarioSalidaCancelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -261,9 +213,9 @@ namespace WebApplication1.WS {
         }
 
         private void OnDiarioSalida2OperationCompleted(object arg) {
-            if ((this.i != null)) {
+            if ((this.DiarioSalida2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.i(this, new DiarioSalida2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DiarioSalida2Completed(this, new DiarioSalida2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -305,9 +257,9 @@ namespace WebApplication1.WS {
         }
 
         private void OnDiarioConsignacionOperationCompleted(object arg) {
-            if ((this.j != null)) {
+            if ((this.DiarioConsignacionCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.j(this, new DiarioConsignacionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DiarioConsignacionCompleted(this, new DiarioConsignacionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -349,9 +301,9 @@ namespace WebApplication1.WS {
         }
 
         private void OnDiarioReclassOperationCompleted(object arg) {
-            if ((this.k != null)) {
+            if ((this.DiarioReclassCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.k(this, new DiarioReclassCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DiarioReclassCompleted(this, new DiarioReclassCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -387,9 +339,9 @@ namespace WebApplication1.WS {
         }
 
         private void OnDiarioCuarentenaOperationCompleted(object arg) {
-            if ((this.l != null)) {
+            if ((this.DiarioCuarentenaCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.l(this, new DiarioCuarentenaCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DiarioCuarentenaCompleted(this, new DiarioCuarentenaCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -425,9 +377,9 @@ namespace WebApplication1.WS {
         }
 
         private void OnPreInventarioOperationCompleted(object arg) {
-            if ((this.m != null)) {
+            if ((this.PreInventarioCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.m(this, new PreInventarioCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.PreInventarioCompleted(this, new PreInventarioCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -451,9 +403,9 @@ namespace WebApplication1.WS {
         }
 
         private void OnSendToJournalInventaryOperationCompleted(object arg) {
-            if ((this.n != null)) {
+            if ((this.SendToJournalInventaryCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.n(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SendToJournalInventaryCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -491,9 +443,9 @@ namespace WebApplication1.WS {
         }
 
         private void OnAuditShipmentOperationCompleted(object arg) {
-            if ((this.o != null)) {
+            if ((this.AuditShipmentCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.o(this, new AuditShipmentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AuditShipmentCompleted(this, new AuditShipmentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -516,6 +468,13 @@ namespace WebApplication1.WS {
                 this.CodigoAuditoriaOperationCompleted = new System.Threading.SendOrPostCallback(this.OnCodigoAuditoriaOperationCompleted);
             }
             this.InvokeAsync("CodigoAuditoria", new object[0], this.CodigoAuditoriaOperationCompleted, userState);
+        }
+
+        private void OnCodigoAuditoriaOperationCompleted(object arg) {
+            if ((this.CodigoAuditoriaCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.CodigoAuditoriaCompleted(this, new CodigoAuditoriaCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
         }
     }
 }
