@@ -67,7 +67,7 @@ namespace WebApplication1.Catalogo
                         {
                             guardarScraps(NoParte, op, valor, NoLote, label, descripcion);
 
-                            script = string.Format("alert('Success: Datos Guardados Correctamente');");
+                            script = "alert('Success: Datos Guardados Correctamente');";
 
                             if (tamanio == 2)
                             {
@@ -109,7 +109,7 @@ namespace WebApplication1.Catalogo
                         {
                             guardarRechazos(NoParte, op, descripcion, valor, motivo);
 
-                            script = string.Format("alert('Success: Datos Guardados Correctamente');");
+                            script = "alert('Success: Datos Guardados Correctamente');";
 
                             if (tamanio == 2)
                             {

@@ -167,10 +167,8 @@ namespace WebApplication1.Catalogo
 
                 lblParteLH.Text = ItemNo;
 
-                string NoParte = ItemNo;
-
                 sqlData2 = new SqlDataAdapter("select  [Cross-Reference No_]  from [GD Components, S_A_ de C_V_$Item Cross Reference] where [Item No_] = @item", sqlConn);
-                sqlData2.SelectCommand.Parameters.AddWithValue("@item", NoParte);
+                sqlData2.SelectCommand.Parameters.AddWithValue("@item", ItemNo);
                 lblClienteLH.Text = Convert.ToString(sqlData2.SelectCommand.ExecuteScalar());
 
                 sqlData = new SqlDataAdapter("select  [Description]  from [GD Components, S_A_ de C_V_$Prod_ Order Line] where [Prod_ Order No_] = @op", sqlConn);
@@ -258,10 +256,8 @@ namespace WebApplication1.Catalogo
 
                 lblParteRH.Text = ItemNo;
 
-                string NoParte = ItemNo;
-
                 sqlData2 = new SqlDataAdapter("select  [Cross-Reference No_]  from [GD Components, S_A_ de C_V_$Item Cross Reference] where [Item No_] = @item", sqlConn);
-                sqlData2.SelectCommand.Parameters.AddWithValue("@item", NoParte);
+                sqlData2.SelectCommand.Parameters.AddWithValue("@item", ItemNo);
                 lblClienteRH.Text = Convert.ToString(sqlData2.SelectCommand.ExecuteScalar());
 
                 sqlData = new SqlDataAdapter("select  [Description]  from [GD Components, S_A_ de C_V_$Prod_ Order Line] where [Prod_ Order No_] = @op", sqlConn);

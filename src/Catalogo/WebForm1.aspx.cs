@@ -44,15 +44,15 @@ namespace WebApplication1.Catalogo
         {
             // op must be in the query string, because indexing a missing key yields null and
             // ToString then throws before anything is filled; a missing message counts as empty.
-            string scName = Request.QueryString["message"] ?? string.Empty;
+            string scMensaje = Request.QueryString["message"] ?? string.Empty;
             if (!IsPostBack)
             {
                 // Registered only on the first GET, so a postback does not repeat the alert.
-                if(scName != "")
+                if(scMensaje != "")
                 {
                     // JavaScriptStringEncode escapes quotes and control characters so the text
                     // fits inside the single-quoted alert argument.
-                    string varAlert = "alert('" + HttpUtility.JavaScriptStringEncode(scName) + "');";
+                    string varAlert = "alert('" + HttpUtility.JavaScriptStringEncode(scMensaje) + "');";
                     // Every alert on this page uses the key "alerta" with the same type, and
                     // ScriptManager keeps only the first script registered under a given type and
                     // key, so a later error alert in the same request is not added.
@@ -63,7 +63,7 @@ namespace WebApplication1.Catalogo
             
             string OP = Request.QueryString["op"].ToString();
             // Only the first segment is used; for op "1234;A" the order number is "1234".
-            string[] scReportName = OP.Split(';');
+            string[] scOp = OP.Split(';');
             // Remueve elementos del menu de la pantalla principal
             Menu NavigationMenu = (Menu)this.Page.Master.FindControl("NavigationMenu");
             // Items are found by value, and the removal affects only the menu rendered for this
@@ -76,8 +76,8 @@ namespace WebApplication1.Catalogo
 
             // The labels are filled before the dropdowns, but the two groups are independent
             // because each method opens its own connection.
-            llenarPantalla(scReportName[0]);
-            lblOp.Text = scReportName[0].ToString(); 
+            llenarPantalla(scOp[0]);
+            lblOp.Text = scOp[0];
 
             if (!IsPostBack)
             {
@@ -122,10 +122,9 @@ namespace WebApplication1.Catalogo
                 sqlData.SelectCommand.Parameters.AddWithValue("@NoOPLS", NoOPLS);
                 // ExecuteScalar returns the first column of the first row, so when an order has
                 // several lines, the database's row order decides which part is shown.
-                string scName = sqlData.SelectCommand.ExecuteScalar().ToString();
-                lblParte.Text = scName;
+                string Parte = sqlData.SelectCommand.ExecuteScalar().ToString();
+                lblParte.Text = Parte;
 
-                string Parte = scName;
                 sqlData2 = new SqlDataAdapter("select  [Cross-Reference No_]  from [BeldaTec, S_A_ de C_V_$Item Cross Reference] where [Item No_] = @Parte", sqlConn);
                 sqlData2.SelectCommand.Parameters.AddWithValue("@Parte", Parte);
                 // When a part has several cross references, only the first one returned is shown.
